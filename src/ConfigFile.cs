@@ -6,16 +6,21 @@ using System.Xml;
 
 namespace XmlLogReader
 {
-    public class ConfigFile
+    public class Config
     {
         private string configFilePath;
         private string logFileDirDefault;
         private string[] configsDefault;
 
-        public ConfigFile()
+        public Config()
         {
             InitializeParameters();
         }
+
+        /// <summary>
+        /// 日志文件目录（LoadConfigFile() 的 [1]）
+        /// </summary>
+        public string LogFileDir { get => LoadConfigFile()[1]; }
 
         private void InitializeParameters()
         {

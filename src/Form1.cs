@@ -984,7 +984,7 @@ namespace XmlLogReader
             {
                 // Clearing listBox1 raises this event with index -1. The catch below absorbs the
                 // resulting out-of-range index.
-                Form2 f2 = new Form2(listBox1_RecordList[selectedIndex]);
+                SingleRecordForm f2 = new SingleRecordForm(listBox1_RecordList[selectedIndex]);
                 f2.Show();
             }
             catch (ArgumentOutOfRangeException) { }
@@ -1193,7 +1193,7 @@ namespace XmlLogReader
         //帮助和关于
         private void button0_Click(object sender, EventArgs e)
         {
-            AboutBox1 about = new AboutBox1();  //新建窗口
+            HelpAndAboutForm about = new HelpAndAboutForm();  //新建窗口
             about.ShowDialog(this);             //显示窗口
         }
     }
