@@ -885,9 +885,9 @@ namespace XmlLogReader {
 			StreamWriter streamwriter = null;
 
 			try {
-				// The folder is the path up to the last backslash. It is created if it is missing
-				// before the file is written.
-				string dir = path.Remove(path.LastIndexOf(@"\"));
+				// The folder is the path's directory part. It is created if it is missing before the
+				// file is written.
+				string dir = Path.GetDirectoryName(path);
 				if(!Directory.Exists(dir))
 					Directory.CreateDirectory(dir);
 
@@ -962,7 +962,7 @@ namespace XmlLogReader {
 			StreamWriter streamwriter = null;
 
 			try {
-				string dir = csvFilePath.Remove(csvFilePath.LastIndexOf(@"\"));
+				string dir = Path.GetDirectoryName(csvFilePath);
 				if(!Directory.Exists(dir))
 					Directory.CreateDirectory(dir);
 
