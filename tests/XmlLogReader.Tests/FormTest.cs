@@ -174,10 +174,10 @@ namespace XmlLogReader.Tests {
 						string type = f.GetType().Name;
 						if(type == "MessageBoxForm") {
 							lock(Messages)
-								Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+								Messages.Add(Field<string>(f, "msgbox_text"));
 							f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.OK));
 						} else if(type == "DialogForm") {
-							object owner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+							object owner = Field<object>(f, "owner");
 							f.BeginInvoke((Action)(() => {
 								if(owner is FolderBrowserDialog) {
 									((FolderBrowserDialog)owner).SelectedPath = chosenPath;
