@@ -89,7 +89,10 @@ namespace XmlLogReader.Tests {
 				Clipboard.SetText("before");
 				using(Dialogs dialogs = new Dialogs(csv)) {
 					Click(form, "copySelectedAsStringToolStripMenuItem");
-					Click(form, "copyAllAsTabFormatStringToolStripMenuItem", "copyAllBackgroundWorker");
+					// Copy all's worker method runs on the UI thread: under Mono its message box, shown from the worker
+					// thread, would paint beside the UI thread and corrupt the X connection.
+					Call(form, "CopyAllBackgroundWorker_RunWorkerCompleted", null,
+						new RunWorkerCompletedEventArgs(Call(form, "CopyAllBackgroundWorker_DoWork_Task", true), null, false));
 					Click(form, "exportSelectedAsCsvToolStripMenuItem");
 					Click(form, "exportAllAsCsvToolStripMenuItem", "exportAllBackgroundWorker");
 					Assert.Equal(Enumerable.Repeat("无任何记录。", 4), dialogs.Shown);

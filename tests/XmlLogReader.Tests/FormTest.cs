@@ -111,16 +111,24 @@ namespace XmlLogReader.Tests {
 			return form;
 		}
 
+		protected static object Call(object o, string name, params object[] args) {
+			return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+		}
+
 		/// <summary>Sets the query controls as a user does, clicks 查询(&amp;S) and waits for the worker.</summary>
 		protected static void Query(MainForm form, DateTime start, DateTime end, bool span, string startHour, string startMin, string endHour = "", string endMin = "") {
+			SetQuery(form, start, end, span, startHour, startMin, endHour, endMin);
+			Field<Button>(form, "runButton").PerformClick();
+			Pump(() => !Field<BackgroundWorker>(form, "runBackgroundWorker").IsBusy);
+		}
+
+		protected static void SetQuery(MainForm form, DateTime start, DateTime end, bool span, string startHour, string startMin, string endHour, string endMin) {
 			Field<CheckBox>(form, "timeSpanCheckBox").Checked = span;
 			Field<MonthCalendar>(form, "datePickMonthCalendar").SetSelectionRange(start, end);
 			Field<ComboBox>(form, "startHourComboBox").Text = startHour;
 			Field<ComboBox>(form, "startMinComboBox").Text = startMin;
 			Field<ComboBox>(form, "endHourCheckBox").Text = endHour;
 			Field<ComboBox>(form, "endMinCheckBox").Text = endMin;
-			Field<Button>(form, "runButton").PerformClick();
-			Pump(() => !Field<BackgroundWorker>(form, "runBackgroundWorker").IsBusy);
 		}
 
 		protected static List<string> Times(List<XmlRecord> records) {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -56,8 +57,16 @@ namespace XmlLogReader.Tests {
 		public void RefusedQueryEndsWithNoRecordsAndItsMessage(bool span, int day, string startHour, string startMin, string endHour, string endMin, string message) {
 			OnUiThread(() => {
 				MainForm form = ShowMainForm();
+				SetQuery(form, new DateTime(2026, 12, day), new DateTime(2026, 12, day), span, startHour, startMin, endHour, endMin);
+				// The worker's methods run here, on the UI thread, with the inputs RunButton_Click packs: under Mono a
+				// message box that the worker thread shows paints beside the UI thread, which corrupts the X connection.
+				object[] inputs = {
+					Field<MonthCalendar>(form, "datePickMonthCalendar").SelectionRange, Field<CheckBox>(form, "timeSpanCheckBox").Checked,
+					startHour, startMin, endHour, endMin
+				};
 				using(Dialogs dialogs = new Dialogs()) {
-					Query(form, new DateTime(2026, 12, day), new DateTime(2026, 12, day), span, startHour, startMin, endHour, endMin);
+					object result = Call(form, "RunBackgroundWorker_DoWork_Task", new DoWorkEventArgs(new DoWorkEventArgs(inputs)));
+					Call(form, "RunBackgroundWorker_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(result, null, false));
 					Assert.Contains(message, Assert.Single(dialogs.Shown));
 				}
 				Assert.Empty(Field<List<XmlRecord>>(form, "recordList"));
