@@ -103,6 +103,8 @@ namespace XmlLogReader {
 				endHourCheckBox.Enabled = false;
 				endMinCheckBox.Enabled = false;
 
+				// Several days may still be selected from span mode; keep only the first, as one day is the most now.
+				datePickMonthCalendar.SelectionEnd = datePickMonthCalendar.SelectionStart;
 				datePickMonthCalendar.MaxSelectionCount = 1;
 			}
 		}

@@ -118,6 +118,10 @@ namespace XmlLogReader.Tests {
 		/// <summary>Sets the query controls as a user does, clicks 查询(&amp;S) and waits for the worker.</summary>
 		protected static void Query(MainForm form, DateTime start, DateTime end, bool span, string startHour, string startMin, string endHour = "", string endMin = "") {
 			SetQuery(form, start, end, span, startHour, startMin, endHour, endMin);
+			Run(form);
+		}
+
+		protected static void Run(MainForm form) {
 			Field<Button>(form, "runButton").PerformClick();
 			Pump(() => !Field<BackgroundWorker>(form, "runBackgroundWorker").IsBusy);
 		}

@@ -50,6 +50,24 @@ namespace XmlLogReader.Tests {
 			});
 		}
 
+		[Fact]
+		public void LeavingSpanModeKeepsOnlyFirstPickedDayForTheNextQuery() {
+			OnUiThread(() => {
+				MainForm form = ShowMainForm();
+				MonthCalendar calendar = Field<MonthCalendar>(form, "datePickMonthCalendar");
+				Field<CheckBox>(form, "timeSpanCheckBox").Checked = true;
+				calendar.SetSelectionRange(Day, Day.AddDays(2));
+				Field<CheckBox>(form, "timeSpanCheckBox").Checked = false;
+				Assert.Equal(Day, calendar.SelectionStart);
+				Assert.Equal(Day, calendar.SelectionEnd);
+				Assert.Equal("不限", Field<ComboBox>(form, "startHourComboBox").Text);
+
+				Run(form);
+				Assert.Equal(new[] { "2026-12-13 08:37:15", "2026-12-13 08:38:02", "2026-12-13 08:59:30", "2026-12-13 09:01:00", "2026-12-13 22:10:00" },
+					Times(Field<List<XmlRecord>>(form, "recordList")));
+			});
+		}
+
 		[Theory]
 		[InlineData(true, 13, "08", "", "09", "00", "时间输入不能为空")]
 		[InlineData(true, 13, "09", "30", "09", "15", "开始时间大于结束时间")]
