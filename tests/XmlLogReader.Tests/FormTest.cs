@@ -150,7 +150,7 @@ namespace XmlLogReader.Tests {
 		/// on its own thread.
 		/// </summary>
 		protected sealed class Dialogs : IDisposable {
-			public readonly List<string> Messages = new List<string>();
+			readonly List<string> messages = new List<string>();
 			readonly string chosenPath;
 			readonly Action<Form> onOtherWindow;
 			readonly HashSet<Form> seen = new HashSet<Form>();
@@ -166,8 +166,8 @@ namespace XmlLogReader.Tests {
 
 			public List<string> Shown {
 				get {
-					lock(Messages)
-						return Messages.ToList();
+					lock(messages)
+						return messages.ToList();
 				}
 			}
 
@@ -185,8 +185,8 @@ namespace XmlLogReader.Tests {
 						seen.Add(f);
 						string type = f.GetType().Name;
 						if(type == "MessageBoxForm") {
-							lock(Messages)
-								Messages.Add(Field<string>(f, "msgbox_text"));
+							lock(messages)
+								messages.Add(Field<string>(f, "msgbox_text"));
 							f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.OK));
 						} else if(type == "DialogForm") {
 							object owner = Field<object>(f, "owner");
