@@ -123,8 +123,10 @@ namespace XmlLogReader {
 				);
 
 				// This waits on the UI thread until an earlier run has fully stopped.
-				// RunWorkerAsync throws while the worker is busy.
+				// RunWorkerAsync throws while the worker is busy. The worker is busy until its
+				// RunWorkerCompleted has run on this thread, so messages are handled while waiting.
 				while(runBackgroundWorker.IsBusy) {
+					Application.DoEvents();
 					Thread.Sleep(100);
 				}
 				runBackgroundWorker.RunWorkerAsync(e_send);
@@ -240,7 +242,7 @@ namespace XmlLogReader {
 				List<StreamReader> stream_list = new List<StreamReader>();
 
 				// One file per calendar day is opened, from start to end inclusive. The first file
-				// that fails to open stops the whole query.
+				// that fails to open stops the whole query, and the files already opened are closed.
 				for(DateTime day = datePickMonthCalendar_SelectionRange.Start.Date; day <= datePickMonthCalendar_SelectionRange.End.Date; day = day.AddDays(1)) {
 					XmlReaderSettings xml_reader_setting = new XmlReaderSettings();
 					xml_reader_setting.IgnoreComments = true;//忽略注释
@@ -258,25 +260,37 @@ namespace XmlLogReader {
 						stream_list.Add(stream);
 					} catch(FileNotFoundException) {
 						MessageBox.Show("找不到文件。" + Environment.NewLine + f, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						reader_list.ForEach(i => i.Close());
+						stream_list.ForEach(i => i.Close());
 						return new List<XmlRecord>();
 					} catch(DirectoryNotFoundException) {
 						string dir = f.Remove(f.LastIndexOf(@"\"));
 
 						MessageBox.Show("找不到路径。" + Environment.NewLine + dir, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						reader_list.ForEach(i => i.Close());
+						stream_list.ForEach(i => i.Close());
 						return new List<XmlRecord>();
 					} catch(SecurityException) {
 						MessageBox.Show("访问权限不够。" + Environment.NewLine + f, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						reader_list.ForEach(i => i.Close());
+						stream_list.ForEach(i => i.Close());
 
 						return new List<XmlRecord>();
 					}
 				}
 
-				List<XmlRecord> result = ReaderSearchRecords(reader_list, stream_list, datePickMonthCalendar_SelectionRange, startHourComboBox_Text, startMinComboBox_Text, endHourCheckBox_Text, endMinCheckBox_Text);
-
-				foreach(XmlReader i in reader_list)
-					i.Close();
-				foreach(StreamReader i in stream_list)
-					i.Close();
+				List<XmlRecord> result;
+				try {
+					result = ReaderSearchRecords(reader_list, stream_list, datePickMonthCalendar_SelectionRange, startHourComboBox_Text, startMinComboBox_Text, endHourCheckBox_Text, endMinCheckBox_Text);
+				} catch(XmlException ex) {
+					MessageBox.Show("XML文件错误。" + Environment.NewLine + ex.SourceUri, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					result = new List<XmlRecord>();
+				} finally {
+					foreach(XmlReader i in reader_list)
+						i.Close();
+					foreach(StreamReader i in stream_list)
+						i.Close();
+				}
 
 				GC.Collect();
 
@@ -315,7 +329,11 @@ namespace XmlLogReader {
 		private void RunBackgroundWorker_RunWorkerCompleted_Task(RunWorkerCompletedEventArgs e) {
 			//任务完成，实际执行部分
 
-			if(((List<XmlRecord>)e.Result).Count > 0) {
+			// A run that threw has no Result; reading it would throw again.
+			if(e.Error != null)
+				MessageBox.Show("查询出错。" + Environment.NewLine + e.Error.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+			if(e.Error == null && ((List<XmlRecord>)e.Result).Count > 0) {
 				//把查找到的日志记录看一下是否为空
 
 				recordList = (List<XmlRecord>)e.Result;
@@ -326,8 +344,14 @@ namespace XmlLogReader {
 				// In bucket mode the main list starts empty. It is filled from
 				// SecondRecordListBox_SelectedIndexChanged when a bucket is picked.
 				mainRecordListBox_RecordList = new List<XmlRecord>();
-			} else
+			} else {
+				// Nothing was found, so the last query's records are taken off the lists too.
+				recordList = new List<XmlRecord>();
+				mainRecordListBox_RecordList = recordList;
+				mainRecordListBox.Items.Clear();
+				secondRecordListBox.Items.Clear();
 				return;
+			}
 
 			List<string> resultListBox_Items = new List<string>();
 
@@ -723,6 +747,7 @@ namespace XmlLogReader {
 			//全部到剪贴板
 
 			while(copyAllBackgroundWorker.IsBusy) {
+				Application.DoEvents();
 				Thread.Sleep(100);
 			}
 
@@ -733,6 +758,7 @@ namespace XmlLogReader {
 			//复制所有记录表格格式
 
 			while(copyAllBackgroundWorker.IsBusy) {
+				Application.DoEvents();
 				Thread.Sleep(100);
 			}
 
@@ -768,7 +794,7 @@ namespace XmlLogReader {
 				for(int i = 0; i < recordList.Count; ++i) {
 					//如果任务被取消则直接退出复制至表格格式并退出当前方法
 					if(copyAllBackgroundWorker.CancellationPending)
-						break;
+						return string.Empty;
 
 					result += recordList[i].ToTabFormatString(i);
 
@@ -780,7 +806,7 @@ namespace XmlLogReader {
 				foreach(XmlRecord i in recordList) {
 					//如果任务被取消则直接退出复制并退出当前方法
 					if(copyAllBackgroundWorker.CancellationPending)
-						break;
+						return string.Empty;
 
 					result += i.ToString();
 
@@ -912,6 +938,7 @@ namespace XmlLogReader {
 			//全部到*.csv
 
 			while(exportAllBackgroundWorker.IsBusy) {
+				Application.DoEvents();
 				Thread.Sleep(100);
 			}
 

@@ -82,6 +82,25 @@ namespace XmlLogReader.Tests {
 		}
 
 		[Fact]
+		public void CopyAllAndExportAllStartedAgainFromCtrlMenuRunWhenTheFirstEnds() {
+			string csv = Path.Combine(root, "export", "again.csv");
+			OnUiThread(() => {
+				MainForm form = QueryAndPickFirstBlock();
+				Click(form, "copyAllAsStringToolStripMenuItem");
+				Click(form, "allCopyAllAsTabFormatStringToolStripMenuItem", "copyAllBackgroundWorker");
+				Assert.Equal(4, Lines(Clipboard.GetText()).Length);
+				Assert.Equal("复制...", Field<Button>(form, "copyAsButton").Text);
+
+				using(new Dialogs(csv)) {
+					Click(form, "exportAllAsCsvToolStripMenuItem");
+					Click(form, "allExportAllAsCsvToolStripMenuItem", "exportAllBackgroundWorker");
+				}
+				Assert.Equal("导出...", Field<Button>(form, "exportAsButton").Text);
+			});
+			Assert.Equal(4, Lines(File.ReadAllText(csv)).Length);
+		}
+
+		[Fact]
 		public void WithNoRecordsCopyAndExportSayNoRecordsAndLeaveClipboardAndDisk() {
 			string csv = Path.Combine(root, "export", "none.csv");
 			OnUiThread(() => {

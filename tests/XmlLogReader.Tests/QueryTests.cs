@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -8,6 +9,7 @@ using Xunit;
 namespace XmlLogReader.Tests {
 	public class QueryTests : FormTest {
 		static readonly DateTime Day = new DateTime(2026, 12, 13);
+		static readonly string[] WholeDay = { "2026-12-13 08:37:15", "2026-12-13 08:38:02", "2026-12-13 08:59:30", "2026-12-13 09:01:00", "2026-12-13 22:10:00" };
 
 		public QueryTests() {
 			WriteLog(logDir, "2026-12-12", "07:59:59", "23:58:00");
@@ -20,8 +22,7 @@ namespace XmlLogReader.Tests {
 			OnUiThread(() => {
 				MainForm form = ShowMainForm();
 				Query(form, Day, Day, false, "不限", "不限");
-				Assert.Equal(new[] { "2026-12-13 08:37:15", "2026-12-13 08:38:02", "2026-12-13 08:59:30", "2026-12-13 09:01:00", "2026-12-13 22:10:00" },
-					Times(Field<List<XmlRecord>>(form, "recordList")));
+				Assert.Equal(WholeDay, Times(Field<List<XmlRecord>>(form, "recordList")));
 			});
 		}
 
@@ -63,9 +64,56 @@ namespace XmlLogReader.Tests {
 				Assert.Equal("不限", Field<ComboBox>(form, "startHourComboBox").Text);
 
 				Run(form);
-				Assert.Equal(new[] { "2026-12-13 08:37:15", "2026-12-13 08:38:02", "2026-12-13 08:59:30", "2026-12-13 09:01:00", "2026-12-13 22:10:00" },
-					Times(Field<List<XmlRecord>>(form, "recordList")));
+				Assert.Equal(WholeDay, Times(Field<List<XmlRecord>>(form, "recordList")));
 			});
+		}
+
+		[Fact]
+		public void QueryClickedAgainAtOnceAfterCancelRunsWhenTheCancelledOneEnds() {
+			OnUiThread(() => {
+				MainForm form = ShowMainForm();
+				SetQuery(form, Day, Day, false, "不限", "不限", "", "");
+				Button run = Field<Button>(form, "runButton");
+				run.PerformClick();
+				run.PerformClick();
+				Assert.Equal("查询(&S)", run.Text);
+				Run(form);
+				Assert.Equal(WholeDay, Times(Field<List<XmlRecord>>(form, "recordList")));
+			});
+		}
+
+		[Fact]
+		public void LockedLogFileEndsTheQueryWithItsError() {
+			OnUiThread(() => {
+				MainForm form = ShowMainForm();
+				SetQuery(form, Day, Day, false, "不限", "不限", "", "");
+				using(File.Open(Path.Combine(logDir, "Log-2026-12-13.xml"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+				using(Dialogs dialogs = new Dialogs()) {
+					Run(form);
+					Assert.StartsWith("查询出错。", Assert.Single(dialogs.Shown));
+				}
+				Assert.Equal("查询(&S)", Field<Button>(form, "runButton").Text);
+			});
+		}
+
+		[Fact]
+		public void SpanOverCutOffDayFileNamesItAndClosesEveryDayFile() {
+			string cutOff = Path.Combine(logDir, "Log-2026-12-14.xml");
+			File.WriteAllText(cutOff, File.ReadAllText(cutOff).Replace("</records>", ""));
+			OnUiThread(() => {
+				MainForm form = ShowMainForm();
+				SetQuery(form, Day, Day.AddDays(1), true, "08", "00", "08", "00");
+				// On the UI thread, as in RefusedQueryEndsWithNoRecordsAndItsMessage: the worker shows a message box.
+				object[] inputs = { Field<MonthCalendar>(form, "datePickMonthCalendar").SelectionRange, true, "08", "00", "08", "00" };
+				using(Dialogs dialogs = new Dialogs()) {
+					Assert.Empty((List<XmlRecord>)Call(form, "RunBackgroundWorker_DoWork_Task", new DoWorkEventArgs(new DoWorkEventArgs(inputs))));
+					string message = Assert.Single(dialogs.Shown);
+					Assert.StartsWith("XML文件错误。", message);
+					Assert.EndsWith("Log-2026-12-14.xml", message);
+				}
+			});
+			foreach(string day in new[] { "13", "14" })
+				File.Open(Path.Combine(logDir, "Log-2026-12-" + day + ".xml"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
 		}
 
 		[Theory]
