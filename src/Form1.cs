@@ -185,6 +185,9 @@ namespace XmlLogReader
                 // still shown.
                 button1_Click_BackgroundWorker_Task_Abort = true;
                 button1.Text = "查询记录";
+                // A new query would clear the flag while this one still runs, so the button waits
+                // until this one has ended.
+                button1.Enabled = false;
             }
             #endregion
         }
@@ -215,6 +218,7 @@ namespace XmlLogReader
             }
 
             button1.Text = "查询记录";
+            button1.Enabled = true;
             button2.Enabled = true;
             button3.Enabled = true;
             listBox1.Enabled = true;
@@ -335,7 +339,9 @@ namespace XmlLogReader
                         MessageBox.Show("找不到文件" + Environment.NewLine + path,
                                         "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         // A missing day aborts the whole range query. Readers already opened are
-                        // left in the lists.
+                        // closed.
+                        readerList.ForEach(r => r.Close());
+                        streamList.ForEach(r => r.Close());
                         return;
                     }
                     catch (DirectoryNotFoundException)
@@ -343,12 +349,16 @@ namespace XmlLogReader
                         string s = path.Remove(path.LastIndexOf('\\'));
                         MessageBox.Show("找不到路径" + Environment.NewLine + s,
                                         "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        readerList.ForEach(r => r.Close());
+                        streamList.ForEach(r => r.Close());
                         return;
                     }
                     catch (SecurityException)
                     {
                         MessageBox.Show("访问权限不够" + Environment.NewLine + path,
                                         "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        readerList.ForEach(r => r.Close());
+                        streamList.ForEach(r => r.Close());
                         return;
                     }
                 }
@@ -358,16 +368,26 @@ namespace XmlLogReader
                 string comb_min = comboBox2.Text;
                 string comb_hours2 = comboBox3.Text;
                 string comb_min2 = comboBox4.Text;
-                ReaderSearchRecords(readerList, streamList, dateRange, comb_hours, comb_min, comb_hours2, comb_min2);
-
-
-                foreach (XmlReader reader in readerList)
+                try
                 {
-                    reader.Close();
+                    ReaderSearchRecords(readerList, streamList, dateRange, comb_hours, comb_min, comb_hours2, comb_min2);
                 }
-                foreach (StreamReader stream in streamList)
+                catch (XmlException ex)
                 {
-                    stream.Close();
+                    MessageBox.Show("XML文件错误" + Environment.NewLine + ex.SourceUri,
+                                    "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                finally
+                {
+                    foreach (XmlReader reader in readerList)
+                    {
+                        reader.Close();
+                    }
+                    foreach (StreamReader stream in streamList)
+                    {
+                        stream.Close();
+                    }
                 }
             }
 
@@ -1051,6 +1071,7 @@ namespace XmlLogReader
             {
                 button2_Click_BackgroundWorker_Task_Abort = true;
                 button2.Text = "复制全部到剪贴板";
+                button2.Enabled = false;
             }
         }
 
@@ -1076,6 +1097,7 @@ namespace XmlLogReader
 
             button1.Enabled = true;
             button2.Text = "复制全部到剪贴板";
+            button2.Enabled = true;
         }
 
 
@@ -1100,7 +1122,7 @@ namespace XmlLogReader
             {
                 if (button2_Click_BackgroundWorker_Task_Abort == true)
                 {
-                    break;
+                    return;
                 }
                 XmlRecord r = recordList[i];
                 copiedText += r.Date + "  " + r.Time + Environment.NewLine;
@@ -1136,7 +1158,6 @@ namespace XmlLogReader
             }
             progressBar1.Value = 1000;
 
-            // After an abort, the text built up to that point is still copied.
             Clipboard.SetText(copiedText);
             GC.Collect();
         }
