@@ -111,9 +111,8 @@ namespace XmlLogReader
                     if (WriteConfigFile())
                     {
                         // After the file is rebuilt, the edit starts over so the user still gets
-                        // the folder dialog. The result of that call is not used, and true is
-                        // returned.
-                        EditConfigFile();
+                        // the folder dialog, and its result is returned.
+                        return EditConfigFile();
                     }
                     else
                     {
@@ -131,6 +130,7 @@ namespace XmlLogReader
                         if(!WriteConfigFile(readConfigs))
                         {
                             MessageBox.Show("写入配置文件\"" + configFilePath + "\"失败。", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return false;
                         }
                     }
                     else
@@ -140,6 +140,7 @@ namespace XmlLogReader
                         if(!WriteConfigFile(readConfigs))
                         {
                             MessageBox.Show("写入配置文件\"" + configFilePath + "\"失败。", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return false;
                         }
                     }
                 }
@@ -151,8 +152,8 @@ namespace XmlLogReader
                 if (WriteConfigFile())
                 {
                     // This runs the edit again on the file just created, so the user is asked for
-                    // a folder.
-                    EditConfigFile();
+                    // a folder, and returns its result.
+                    return EditConfigFile();
                 }
                 else
                 {

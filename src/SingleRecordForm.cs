@@ -29,21 +29,20 @@ namespace XmlLogReader
             {
                 batteryStr = recordStr;
                 batteryStr = batteryStr.Substring(batteryStr.IndexOf(this.batteryLabel.Text));
-                // Skips past the heading line. The +1 only drops the '\r' of "\r\n", so each pane
-                // starts with a leftover '\n'.
-                batteryStr = batteryStr.Substring(batteryStr.IndexOf(Environment.NewLine) + 1);
+                // Skips past the heading line and its line break.
+                batteryStr = batteryStr.Substring(batteryStr.IndexOf(Environment.NewLine) + Environment.NewLine.Length);
                 batteryStr = batteryStr.Remove(batteryStr.IndexOf(this.temperatureLabel.Text));
                 temperatureStr = recordStr;
                 temperatureStr = temperatureStr.Substring(temperatureStr.IndexOf(this.temperatureLabel.Text));
-                temperatureStr = temperatureStr.Substring(temperatureStr.IndexOf(Environment.NewLine) + 1);
+                temperatureStr = temperatureStr.Substring(temperatureStr.IndexOf(Environment.NewLine) + Environment.NewLine.Length);
                 temperatureStr = temperatureStr.Remove(temperatureStr.IndexOf(this.voltageLabel.Text));
                 voltageStr = recordStr;
                 voltageStr = voltageStr.Substring(voltageStr.IndexOf(this.voltageLabel.Text));
-                voltageStr = voltageStr.Substring(voltageStr.IndexOf(Environment.NewLine) + 1);
+                voltageStr = voltageStr.Substring(voltageStr.IndexOf(Environment.NewLine) + Environment.NewLine.Length);
                 voltageStr = voltageStr.Remove(voltageStr.IndexOf(this.currentLabel.Text));
                 currentStr = recordStr;
                 currentStr = currentStr.Substring(currentStr.IndexOf(this.currentLabel.Text));
-                currentStr = currentStr.Substring(currentStr.IndexOf(Environment.NewLine) + 1);
+                currentStr = currentStr.Substring(currentStr.IndexOf(Environment.NewLine) + Environment.NewLine.Length);
                 // Current is the last section, so it ends at the last newline rather than at a
                 // following heading; the trailing blank lines from ToString() are trimmed back to
                 // that point.
