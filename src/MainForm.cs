@@ -53,14 +53,14 @@ namespace XmlLogReader {
 			startMinComboBox.Text = "不限";
 
 			for(int i = 0; i < 24; ++i)
-				endHourCheckBox.Items.Add(i.ToString("d2"));
-			endHourCheckBox.Text = "";
-			endHourCheckBox.Enabled = false;
+				endHourComboBox.Items.Add(i.ToString("d2"));
+			endHourComboBox.Text = "";
+			endHourComboBox.Enabled = false;
 
 			for(int i = 0; i < 60; ++i)
-				endMinCheckBox.Items.Add(i.ToString("d2"));
-			endMinCheckBox.Text = "";
-			endMinCheckBox.Enabled = false;
+				endMinComboBox.Items.Add(i.ToString("d2"));
+			endMinComboBox.Text = "";
+			endMinComboBox.Enabled = false;
 		}
 
 		private void StartHourComboBox_SelectedIndexChanged(object sender, EventArgs e) {
@@ -85,11 +85,11 @@ namespace XmlLogReader {
 				startMinComboBox.Text = "";
 				// Both boxes were just cleared, so the end boxes also start empty. An empty box is
 				// refused when the query runs.
-				endHourCheckBox.Text = startHourComboBox.Text;
-				endMinCheckBox.Text = startMinComboBox.Text;
+				endHourComboBox.Text = startHourComboBox.Text;
+				endMinComboBox.Text = startMinComboBox.Text;
 				startMinComboBox.Enabled = true;
-				endHourCheckBox.Enabled = true;
-				endMinCheckBox.Enabled = true;
+				endHourComboBox.Enabled = true;
+				endMinComboBox.Enabled = true;
 
 				// Span mode allows up to 7 selected days. Otherwise only one day can be selected.
 				datePickMonthCalendar.MaxSelectionCount = 7;
@@ -100,8 +100,8 @@ namespace XmlLogReader {
 					startHourComboBox.Text = "不限";
 				if(startMinComboBox.Text == "")
 					startMinComboBox.Text = "不限";
-				endHourCheckBox.Enabled = false;
-				endMinCheckBox.Enabled = false;
+				endHourComboBox.Enabled = false;
+				endMinComboBox.Enabled = false;
 
 				// Several days may still be selected from span mode; keep only the first, as one day is the most now.
 				datePickMonthCalendar.SelectionEnd = datePickMonthCalendar.SelectionStart;
@@ -118,7 +118,7 @@ namespace XmlLogReader {
 				DoWorkEventArgs e_send = new DoWorkEventArgs(
 					new object[] {
 						datePickMonthCalendar.SelectionRange, timeSpanCheckBox.Checked,
-						startHourComboBox.Text, startMinComboBox.Text, endHourCheckBox.Text, endMinCheckBox.Text
+						startHourComboBox.Text, startMinComboBox.Text, endHourComboBox.Text, endMinComboBox.Text
 					}
 				);
 
@@ -161,8 +161,8 @@ namespace XmlLogReader {
 			bool timeSpanCheckBox_Checked = (bool)e_send[1];
 			string startHourComboBox_Text = (string)e_send[2];
 			string startMinComboBox_Text = (string)e_send[3];
-			string endHourCheckBox_Text = (string)e_send[4];
-			string endMinCheckBox_Text = (string)e_send[5];
+			string endHourComboBox_Text = (string)e_send[4];
+			string endMinComboBox_Text = (string)e_send[5];
 
 
 
@@ -212,7 +212,7 @@ namespace XmlLogReader {
 					if(timeSpanCheckBox_Checked) {
 						//判断是否启用时间段查询
 
-						return ReaderSearchRecords(reader, stream, date, startHourComboBox_Text, startMinComboBox_Text, endHourCheckBox_Text, endMinCheckBox_Text);
+						return ReaderSearchRecords(reader, stream, date, startHourComboBox_Text, startMinComboBox_Text, endHourComboBox_Text, endMinComboBox_Text);
 					} else if(startHourComboBox_Text == "不限") {
 						//判断小时框是否为不限
 
@@ -281,7 +281,7 @@ namespace XmlLogReader {
 
 				List<XmlRecord> result;
 				try {
-					result = ReaderSearchRecords(reader_list, stream_list, datePickMonthCalendar_SelectionRange, startHourComboBox_Text, startMinComboBox_Text, endHourCheckBox_Text, endMinCheckBox_Text);
+					result = ReaderSearchRecords(reader_list, stream_list, datePickMonthCalendar_SelectionRange, startHourComboBox_Text, startMinComboBox_Text, endHourComboBox_Text, endMinComboBox_Text);
 				} catch(XmlException ex) {
 					MessageBox.Show("XML文件错误。" + Environment.NewLine + ex.SourceUri, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					result = new List<XmlRecord>();

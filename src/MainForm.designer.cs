@@ -34,8 +34,8 @@ namespace XmlLogReader {
 			this.startMinLabel = new System.Windows.Forms.Label();
 			this.exportAsButton = new System.Windows.Forms.Button();
 			this.timeSpanCheckBox = new System.Windows.Forms.CheckBox();
-			this.endHourCheckBox = new System.Windows.Forms.ComboBox();
-			this.endMinCheckBox = new System.Windows.Forms.ComboBox();
+			this.endHourComboBox = new System.Windows.Forms.ComboBox();
+			this.endMinComboBox = new System.Windows.Forms.ComboBox();
 			this.endHourLabel = new System.Windows.Forms.Label();
 			this.endMinLabel = new System.Windows.Forms.Label();
 			this.helpAndAboutButton = new System.Windows.Forms.Button();
@@ -168,25 +168,25 @@ namespace XmlLogReader {
 			this.timeSpanCheckBox.UseVisualStyleBackColor = true;
 			this.timeSpanCheckBox.CheckedChanged += new System.EventHandler(this.TimeSpanCheckBox_CheckedChanged);
 			// 
-			// endHourCheckBox
+			// endHourComboBox
 			// 
-			this.endHourCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.endHourCheckBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.endHourCheckBox.FormattingEnabled = true;
-			this.endHourCheckBox.Location = new System.Drawing.Point(20, 516);
-			this.endHourCheckBox.Name = "endHourCheckBox";
-			this.endHourCheckBox.Size = new System.Drawing.Size(65, 29);
-			this.endHourCheckBox.TabIndex = 6;
+			this.endHourComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.endHourComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.endHourComboBox.FormattingEnabled = true;
+			this.endHourComboBox.Location = new System.Drawing.Point(20, 516);
+			this.endHourComboBox.Name = "endHourComboBox";
+			this.endHourComboBox.Size = new System.Drawing.Size(65, 29);
+			this.endHourComboBox.TabIndex = 6;
 			// 
-			// endMinCheckBox
+			// endMinComboBox
 			// 
-			this.endMinCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.endMinCheckBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.endMinCheckBox.FormattingEnabled = true;
-			this.endMinCheckBox.Location = new System.Drawing.Point(139, 516);
-			this.endMinCheckBox.Name = "endMinCheckBox";
-			this.endMinCheckBox.Size = new System.Drawing.Size(65, 29);
-			this.endMinCheckBox.TabIndex = 8;
+			this.endMinComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+			this.endMinComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.endMinComboBox.FormattingEnabled = true;
+			this.endMinComboBox.Location = new System.Drawing.Point(139, 516);
+			this.endMinComboBox.Name = "endMinComboBox";
+			this.endMinComboBox.Size = new System.Drawing.Size(65, 29);
+			this.endMinComboBox.TabIndex = 8;
 			// 
 			// endHourLabel
 			// 
@@ -429,8 +429,8 @@ namespace XmlLogReader {
 			this.Controls.Add(this.helpAndAboutButton);
 			this.Controls.Add(this.endMinLabel);
 			this.Controls.Add(this.endHourLabel);
-			this.Controls.Add(this.endMinCheckBox);
-			this.Controls.Add(this.endHourCheckBox);
+			this.Controls.Add(this.endMinComboBox);
+			this.Controls.Add(this.endHourComboBox);
 			this.Controls.Add(this.timeSpanCheckBox);
 			this.Controls.Add(this.exportAsButton);
 			this.Controls.Add(this.startMinLabel);
@@ -469,8 +469,8 @@ namespace XmlLogReader {
 		private System.Windows.Forms.Label startMinLabel;
 		private System.Windows.Forms.Button exportAsButton;
 		private System.Windows.Forms.CheckBox timeSpanCheckBox;
-		private System.Windows.Forms.ComboBox endHourCheckBox;
-		private System.Windows.Forms.ComboBox endMinCheckBox;
+		private System.Windows.Forms.ComboBox endHourComboBox;
+		private System.Windows.Forms.ComboBox endMinComboBox;
 		private System.Windows.Forms.Label endHourLabel;
 		private System.Windows.Forms.Label endMinLabel;
 		private System.Windows.Forms.Button helpAndAboutButton;

@@ -131,8 +131,8 @@ namespace XmlLogReader.Tests {
 			Field<MonthCalendar>(form, "datePickMonthCalendar").SetSelectionRange(start, end);
 			Field<ComboBox>(form, "startHourComboBox").Text = startHour;
 			Field<ComboBox>(form, "startMinComboBox").Text = startMin;
-			Field<ComboBox>(form, "endHourCheckBox").Text = endHour;
-			Field<ComboBox>(form, "endMinCheckBox").Text = endMin;
+			Field<ComboBox>(form, "endHourComboBox").Text = endHour;
+			Field<ComboBox>(form, "endMinComboBox").Text = endMin;
 		}
 
 		protected static List<string> Times(List<XmlRecord> records) {
