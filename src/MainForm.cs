@@ -178,30 +178,30 @@ namespace XmlLogReader {
 				xml_reader_setting.IgnoreComments = true;//忽略注释
 
 				// The log file name is formed as Log-yyyy-MM-dd.xml inside logFileDir.
-				string l = logFileDir + @"\Log-" + datePickMonthCalendar.SelectionStart.ToString("yyyy-MM-dd") + ".xml";
+				string path = logFileDir + @"\Log-" + datePickMonthCalendar.SelectionStart.ToString("yyyy-MM-dd") + ".xml";
 
 				XmlReader reader;
 				StreamReader stream;
 				try {
 					reader = XmlReader.Create(
-						l,
+						path,
 						xml_reader_setting
 					);
 					// A second reader opens the same file. It is used only to count records for
 					// progress.
-					stream = new StreamReader(l);
+					stream = new StreamReader(path);
 				} catch(FileNotFoundException) {
-					MessageBox.Show("找不到文件。" + Environment.NewLine + l, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show("找不到文件。" + Environment.NewLine + path, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return new List<XmlRecord>();
 				} catch(DirectoryNotFoundException) {
 					// The text after the last backslash is dropped, so the message shows the
 					// folder rather than the file.
-					string dir = l.Remove(l.LastIndexOf(@"\"));
+					string dir = path.Remove(path.LastIndexOf(@"\"));
 
 					MessageBox.Show("找不到路径。" + Environment.NewLine + dir, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return new List<XmlRecord>();
 				} catch(SecurityException) {
-					MessageBox.Show("访问权限不够。" + Environment.NewLine + l, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show("访问权限不够。" + Environment.NewLine + path, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 					return new List<XmlRecord>();
 				}
@@ -225,7 +225,7 @@ namespace XmlLogReader {
 						return ReaderSearchRecords(reader, stream, date, startHourComboBox_Text, startMinComboBox_Text);
 					}
 				} catch(XmlException) {
-					MessageBox.Show("XML文件错误。" + Environment.NewLine + l, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show("XML文件错误。" + Environment.NewLine + path, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return new List<XmlRecord>();
 				} finally {
 					reader.Close();
@@ -247,31 +247,31 @@ namespace XmlLogReader {
 					XmlReaderSettings xml_reader_setting = new XmlReaderSettings();
 					xml_reader_setting.IgnoreComments = true;//忽略注释
 
-					string f = logFileDir + @"\Log-" + day.ToString("yyyy-MM-dd") + ".xml";
+					string path = logFileDir + @"\Log-" + day.ToString("yyyy-MM-dd") + ".xml";
 					XmlReader reader;
 					StreamReader stream;
 					try {
 						reader = XmlReader.Create(
-							f,
+							path,
 							xml_reader_setting
 						);
 						reader_list.Add(reader);
-						stream = new StreamReader(f);
+						stream = new StreamReader(path);
 						stream_list.Add(stream);
 					} catch(FileNotFoundException) {
-						MessageBox.Show("找不到文件。" + Environment.NewLine + f, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						MessageBox.Show("找不到文件。" + Environment.NewLine + path, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						reader_list.ForEach(i => i.Close());
 						stream_list.ForEach(i => i.Close());
 						return new List<XmlRecord>();
 					} catch(DirectoryNotFoundException) {
-						string dir = f.Remove(f.LastIndexOf(@"\"));
+						string dir = path.Remove(path.LastIndexOf(@"\"));
 
 						MessageBox.Show("找不到路径。" + Environment.NewLine + dir, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						reader_list.ForEach(i => i.Close());
 						stream_list.ForEach(i => i.Close());
 						return new List<XmlRecord>();
 					} catch(SecurityException) {
-						MessageBox.Show("访问权限不够。" + Environment.NewLine + f, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						MessageBox.Show("访问权限不够。" + Environment.NewLine + path, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						reader_list.ForEach(i => i.Close());
 						stream_list.ForEach(i => i.Close());
 
