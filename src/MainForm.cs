@@ -519,7 +519,7 @@ namespace XmlLogReader {
 					}
 
 					++count;
-					float read_percentage = (float)count / (float)all_count;
+					float read_percentage = (float)count / all_count;
 					runBackgroundWorker.ReportProgress((int)(read_percentage * 100));
 				}
 			}
@@ -799,7 +799,7 @@ namespace XmlLogReader {
 					result += recordList[i].ToTabFormatString(i);
 
 					++count;
-					float write_percentage = (float)count / (float)all_count;
+					float write_percentage = (float)count / all_count;
 					copyAllBackgroundWorker.ReportProgress((int)(write_percentage * 100));
 				}
 			} else {
@@ -811,7 +811,7 @@ namespace XmlLogReader {
 					result += i.ToString();
 
 					++count;
-					float write_percentage = (float)count / (float)all_count;
+					float write_percentage = (float)count / all_count;
 					copyAllBackgroundWorker.ReportProgress((int)(write_percentage * 100));
 				}
 			}
@@ -1008,7 +1008,7 @@ namespace XmlLogReader {
 					streamwriter.Write(recordList[i].ToCsvString(i));
 
 					++count;
-					float write_percentage = (float)count / (float)all_count;
+					float write_percentage = (float)count / all_count;
 					exportAllBackgroundWorker.ReportProgress((int)(write_percentage * 100));
 				}
 				streamwriter.Close();
